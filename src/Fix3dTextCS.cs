@@ -1,0 +1,23 @@
+using UnityEngine;
+
+using ArabicSupport;
+	
+public class Fix3dTextCS : MonoBehaviour {
+	
+	public string text;
+	public bool tashkeel = true;
+	public bool hinduNumbers = true;
+	
+	// Use this for initialization
+	void Start () {
+		// Shapes once at Start and needs a TextMesh here; later text edits aren't reshaped.
+		this.gameObject.GetComponent<TextMesh>().text = ArabicFixer.Fix(text, tashkeel, hinduNumbers);
+
+	}
+
+	
+	// Update is called once per frame
+	void Update () {
+		
+	}
+}
