@@ -7,7 +7,7 @@ public class SetArabicTextExample : MonoBehaviour {
 
 	// Use this for initialization
 	void Start () {
-		
+		GetComponent<Text>().text = ArabicFixer.Fix(text, true, true);
 	}
 	
 	// Update is called once per frame
