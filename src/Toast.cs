@@ -13,7 +13,7 @@ public class Toast {
 	public static void showText(string message,int duration){
 
 
-		AndroidJavaObject android = new AndroidJavaObject ("admob.admob", message,duration);
+		using AndroidJavaObject android = new AndroidJavaObject ("admob.admob", message,duration);
 
 
 	}

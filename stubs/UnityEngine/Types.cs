@@ -44,7 +44,10 @@ namespace UnityEngine {
 
 	public static class Application { public static void OpenURL (string url) => Debug.Log ("OpenURL " + url); }
 
-	public class AndroidJavaObject { public AndroidJavaObject (string className, params object[] args) => Debug.Log ("new " + className + "(" + string.Join (", ", args) + ")"); }
+	public class AndroidJavaObject : IDisposable {
+		public AndroidJavaObject (string className, params object[] args) => Debug.Log ("new " + className + "(" + string.Join (", ", args) + ")");
+		public void Dispose () {}
+	}
 }
 
 namespace UnityEngine.UI {
