@@ -28,7 +28,6 @@ public class vxcv : MonoBehaviour {
                 mnnn.SetActive(true);
 
                 // int.Parse throws if mn holds anything but a plain integer.
-                int M = int.Parse(mn.text);
                 // Stored best stays only if higher; a tie rewrites it, e.g. stored 7, score 7
                 // gives 7.
                 if (PlayerPrefs.GetInt("Mnnnnn", 0) > int.Parse(mn.text))
